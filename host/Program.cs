@@ -86,6 +86,7 @@ public class Program
         else if (line.StartsWith("slide "))
         {
             menu.volumeslider.value = float.Parse(text);
+            menu.Save();
         }
         Each("FixedUpdate");
         Each("Update");

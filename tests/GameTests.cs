@@ -76,4 +76,13 @@ public class GameTests
         Assert.Matches("(?s)sound sphere.*Game Over!", console.ToString());
         Assert.False(Application.isPlaying);
     }
+
+    [Fact]
+    public void VolumeSliderShowsAndSavesTheVolume()
+    {
+        Assert.Equal("main menu: volume 1", Play(""));
+        Play("slide 0.5");
+        Assert.Equal(new[] { 0.5f, 0.5f, 0.5f }, new[] { Audio.red.volume, Audio2.green.volume, PlayerPrefs.GetFloat("volume") });
+        Assert.Equal("main menu: volume 0.5", Play("playgame", "escape", "quit"));
+    }
 }

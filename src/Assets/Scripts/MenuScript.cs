@@ -7,7 +7,7 @@ public class MainMenu : MonoBehaviour
     public Slider volumeslider;
     public int oldtime = Timer.timeleft; 
 
-    public void start()
+    public void Start()
     {
         if(!PlayerPrefs.HasKey("volume"))
         {
@@ -41,7 +41,7 @@ public class MainMenu : MonoBehaviour
             volumeslider.value = PlayerPrefs.GetFloat("volume");
 
     }
-     void Save()
+     public void Save()
     {
        
             Audio.red.volume = volumeslider.value;
