@@ -85,4 +85,20 @@ public class GameTests
         Assert.Equal(new[] { 0.5f, 0.5f, 0.5f }, new[] { Audio.red.volume, Audio2.green.volume, PlayerPrefs.GetFloat("volume") });
         Assert.Equal("main menu: volume 0.5", Play("playgame", "escape", "quit"));
     }
+
+    [Fact]
+    public void SetPlayTimeCountsDownFromTheTypedTime()
+    {
+        Assert.EndsWith("time 00:4", Play("playgame", "type 5", "settime"));
+        Assert.Equal("game over", Play("letsplay", "", "", ""));
+    }
+
+    [Fact]
+    public void NewgameStartsAFreshRound()
+    {
+        Play("playgame", "hit Cube");
+        Assert.Equal("game over", Wait(99));
+        Assert.EndsWith("score 0 hits 0 time 00:100", Play("newgame"));
+        Assert.EndsWith("time 00:99", Wait(1));
+    }
 }

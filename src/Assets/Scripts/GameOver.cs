@@ -10,6 +10,9 @@ public class Gameover : MonoBehaviour
 
     public void newgame()
     {
+        script.count = 0;
+        Score.i = 0;
+        Timer.timeleft = 100;
         SceneManager.LoadScene(1);
     }
 }

@@ -9,6 +9,7 @@ public class Setplaytime : MonoBehaviour
     public void settime()
     {
         t.counter.text = time.text;
+        Timer.timeleft = int.Parse(time.text);
     }
 
     public void letsplay()
