@@ -78,12 +78,12 @@ public class script : MonoBehaviour
 
         if(info.collider.tag == "Sphere")
         {
-             Score.i = Score.i - 100;
+             Score.points = Score.points - 100;
         }
 
          if(info.collider.tag == "Cube")
         {
-             Score.i = Score.i + 100;
+             Score.points = Score.points + 100;
         }
 
         

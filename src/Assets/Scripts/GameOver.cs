@@ -11,7 +11,7 @@ public class Gameover : MonoBehaviour
     public void newgame()
     {
         script.count = 0;
-        Score.i = 0;
+        Score.points = 0;
         Timer.timeleft = 100;
         SceneManager.LoadScene(1);
     }

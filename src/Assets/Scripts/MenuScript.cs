@@ -30,7 +30,7 @@ public class MainMenu : MonoBehaviour
     public void playgame()
     {
         script.count = 0;
-        Score.i = 0;
+        Score.points = 0;
         Timer.timeleft = 100;
         SceneManager.LoadScene(1);
     } 

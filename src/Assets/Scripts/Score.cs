@@ -3,14 +3,14 @@ using UnityEngine.UI;
 
 public class Score : MonoBehaviour
 {
-    public static int i;
+    public static int points;
     public Transform player;
     public Text txt;
     public Text collcount;
 
     void Update()
     {
-        txt.text= i.ToString();
+        txt.text= points.ToString();
          collcount.text= script.count.ToString();
     }
 }
